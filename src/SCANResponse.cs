@@ -1,0 +1,17 @@
+using System.Linq;
+
+namespace MideTix.ADH815.Utility
+{
+    /// <summary>
+    /// 自检响应
+    /// </summary>
+    public class SCANResponse : ResponseBase
+    {
+        public override int ValueLength => 32;
+
+        /// <summary>
+        /// 电机1-32状态
+        /// </summary>
+        public MotorStatus[] MotorStatus => ResponseByte.Skip(2).Take(32).Select(b => (MotorStatus)b).ToArray();
+    }
+}

@@ -1,0 +1,9 @@
+namespace MideTix.ADH815.Utility
+{
+    /// <summary>
+    /// 控温响应
+    /// </summary>
+    public class TEMPResponse : ResponseBase
+    {
+    }
+}
