@@ -14,8 +14,7 @@ namespace ADH815
             string databuf = "";
             //启动马达
             byte runMotorIndex = 1;//1 - 32
-            byte runReverseFlag = 0;//＝ 0：表示顺时针运转 ＝ 255：表示逆时针运转
-            bool isCall2 = command.CallMotor(out msg, out databuf, 1, runMotorIndex);
+            bool isCalled = command.CallMotor(out msg, out databuf, 1, runMotorIndex);
         }
     }
 }
