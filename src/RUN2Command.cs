@@ -21,11 +21,7 @@ namespace MideTix.ADH815.Utility
         /// <returns></returns>
         protected override byte[] getValueByte()
         {
-            byte[] resultArr = {
-                RunMotorIndex1,
-                RunMotorIndex2
-            };
-            return resultArr;
+            return new[] { RunMotorIndex1, RunMotorIndex2 };
         }
     }
 }

@@ -16,9 +16,7 @@ namespace MideTix.ADH815.Utility
         /// <returns></returns>
         protected override byte[] getValueByte()
         {
-            byte[] resultArr = { RunMotorIndex };
-
-            return resultArr;
+            return new[] { RunMotorIndex };
         }
     }
 }
