@@ -12,6 +12,6 @@ namespace MideTix.ADH815.Utility
         /// <summary>
         /// 固件版本
         /// </summary>
-        public string Version => Encoding.ASCII.GetString(ResponseByte, 2, 8);
+        public string Version => Encoding.ASCII.GetString(ResponseByte, 2, ValueLength);
     }
 }

@@ -12,6 +12,6 @@ namespace MideTix.ADH815.Utility
         /// <summary>
         /// 电机1-32状态
         /// </summary>
-        public MotorStatus[] MotorStatus => ResponseByte.Skip(2).Take(32).Select(b => (MotorStatus)b).ToArray();
+        public MotorStatus[] MotorStatus => ResponseByte.Skip(2).Take(ValueLength).Select(b => (MotorStatus)b).ToArray();
     }
 }
